@@ -1,0 +1,82 @@
+using System.ComponentModel;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace PrinoVex.UIFramework
+{
+    public class CustomDashedPanel :Panel
+    {
+        /// <summary>
+        /// Static, so the colour is shared by every panel of this type. A new panel starts with the
+        /// last colour set anywhere, while existing panels keep their own pen until BorderColor is
+        /// set on them.
+        /// </summary>
+        private static Color _borderColor = Color.Black;
+        private Pen pen;
+        private static readonly float penWidth = 1;
+        private int _edge;
+
+        [Browsable(true)]
+        public Color BorderColor
+        {
+            get { return _borderColor; }
+            set
+            {
+                 _borderColor = value;
+                 // A new pen is built for the colour. DrawSingleBorder then applies the dash
+                 // settings to it on the next paint.
+                 pen = new Pen(_borderColor, penWidth);
+                 Invalidate();
+            }
+        }
+
+        public CustomDashedPanel()
+        {
+            pen = new Pen(_borderColor, penWidth);
+            _edge = 50;
+            _borderColor = BorderColor;
+        }
+        
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            DrawSingleBorder(e.Graphics);
+        }
+
+        [Browsable(true)]
+        public int Edge
+        {
+            get { return _edge; }
+            set
+            {
+                _edge = value;
+                Invalidate();
+            }
+        }
+        private void DrawSingleBorder(Graphics graphics)
+        {
+            // The dash settings are set on every paint, so a pen replaced by BorderColor is dashed
+            // too.
+            pen.DashOffset = 3;
+            pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
+            // The lines stay inside the client area. On a 100×40 panel they run from x 0 to 99 at
+            // y 1 and y 39.
+            graphics.DrawLine(pen, 0f, 1f, (float)Width-1,1);
+            graphics.DrawLine(pen, 0f, Height - 1, Width - 1, Height - 1);
+        }
+
+    }
+    public class CancelExportEventArgs : System.EventArgs
+    {
+        /// <summary>
+        /// Starts as true.
+        /// </summary>
+        public bool m_bStopExport;
+        public CancelExportEventArgs()
+        {
+            m_bStopExport = true;
+        }
+    }
+
+    
+}

@@ -1,0 +1,29 @@
+using System;
+
+namespace PrinoVex.UIFramework
+{
+    /// <summary>
+    /// Carries the item that an XPListViewItemCollection added or is about to remove.
+    /// </summary>
+    public class ListViewItemEventArgs : EventArgs
+    {
+        private XPListViewItem mItem;
+
+        public ListViewItemEventArgs(XPListViewItem item)
+        {
+            mItem = new XPListViewItem();
+            mItem = item;
+        }
+        public XPListViewItem Item
+        {
+            get
+            {
+                return mItem;
+            }
+            set
+            {
+                mItem = value;
+            }
+        }
+    }
+}

@@ -1,0 +1,108 @@
+using System;
+using System.Collections.Generic;
+namespace PrinoVex.UIFramework
+{
+    /// <summary>
+    /// Adds items to the owning XPListView and places each one in its native group. ItemAdded and
+    /// ItemRemoved are raised only when a handler is attached.
+    /// </summary>
+    public class XPListViewItemCollection : System.Windows.Forms.ListView.ListViewItemCollection
+    {
+        public delegate void ItemAddedEventHandler(object sender, ListViewItemEventArgs e);
+        public event ItemAddedEventHandler ItemAdded;
+        public delegate void ItemRemovedEventHandler(object sender, ListViewItemEventArgs e);
+        public event ItemRemovedEventHandler ItemRemoved;
+
+        public XPListViewItemCollection(XPListView owner)
+            : base(owner)
+        {
+
+        }
+
+        public new XPListViewItem Add(XPListViewItem item)
+        {
+            XPListViewItem addedItem;
+            // base.Add attaches the item to the list view. ListView and Index are only valid after
+            // this, and AddItemToGroup needs both.
+            addedItem = (XPListViewItem)base.Add(item);
+            ListViewAPI.AddItemToGroup((XPListView)addedItem.ListView, addedItem.Index, addedItem.GroupIndex);
+            if (this.ItemAdded != null)
+            {
+                this.ItemAdded(this, new ListViewItemEventArgs(addedItem));
+            }
+            return addedItem;
+        }
+
+        /// <summary>
+        /// The new item keeps the default group index of 0.
+        /// </summary>
+        public XPListViewItem Add(string text)
+        {
+            XPListViewItem returnItem = new XPListViewItem(text);
+            return this.Add(returnItem);
+        }
+
+        public XPListViewItem Add(string text, int imageIndex, int groupindex)
+        {
+            XPListViewItem returnItem = new XPListViewItem(text, imageIndex, groupindex);
+            return this.Add(returnItem);
+        }
+
+        public new void AddRange(XPListViewItem[] values)
+        {
+            // All items are attached first. Then each is grouped and announced in array order, so
+            // every handler sees the whole range already in the list.
+            base.AddRange(values);
+            foreach (XPListViewItem item in values)
+            {
+                ListViewAPI.AddItemToGroup((XPListView)item.ListView, item.Index, item.GroupIndex);
+                if (this.ItemAdded != null)
+                {
+                    this.ItemAdded(this, new ListViewItemEventArgs(item));
+                }
+            }
+        }
+
+        public bool Contains(XPListViewItem item)
+        {
+            return base.Contains(item);
+        }
+
+        public int IndexOf(XPListViewItem item)
+        {
+            return base.IndexOf(item);
+        }
+
+        public new XPListViewItem Insert(int index, XPListViewItem item)
+        {
+            return (XPListViewItem)base.Insert(index, item);
+        }
+
+        public new XPListViewItem this[int displayIndex]
+        {
+            get
+            {
+                return (XPListViewItem)base[displayIndex];
+            }
+           set
+            {
+                base[displayIndex] = value;
+            }
+        }
+        public new void Remove(XPListViewItem item)
+        {
+            // Raised before base.Remove, so handlers still see the item in the list with its
+            // current index.
+            if (this.ItemRemoved != null)
+            {
+                this.ItemRemoved(this, new ListViewItemEventArgs(item));
+            }
+            base.Remove(item);
+        }
+
+        public new void CopyTo(XPListViewItem[] array, int index)
+        {
+            base.CopyTo(array, index);
+        }
+    }
+}
