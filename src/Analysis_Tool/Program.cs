@@ -6,6 +6,7 @@ using PrinoVex.Gadgets;
 using PrinoVex;
 using Microsoft.Win32;
 using log4net;
+using Message = PrinoVex.Message;
 
 namespace Analysis_Tool
 {
