@@ -7,6 +7,9 @@ using System.Windows.Forms;
 using PrinoVex.UIFramework;
 using Xunit;
 
+// Windows Forms and text drawing under Mono are not safe from several threads at once.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Analysis_Tool.Tests
 {
     public class ToolTests
