@@ -15,7 +15,7 @@ namespace Analysis_Tool.Tests
             return links.Controls.Find(name, true)[0].Text;
         }
 
-        static void Click(QuickLinks links, string name)
+        internal static void Click(QuickLinks links, string name)
         {
             LinkLabel label = (LinkLabel)links.Controls.Find(name, true)[0];
             typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.NonPublic | BindingFlags.Instance)

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using PrinoVex.UIFramework;
 using Xunit;
@@ -24,14 +25,19 @@ namespace Analysis_Tool.Tests
             return a.Size == b.Size;
         }
 
+        static Tool LoadedTool()
+        {
+            Tool tool = new Tool();
+            typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(tool, new object[] { EventArgs.Empty });
+            return tool;
+        }
+
         [Fact]
         public void LoadedToolShowsReadinessRowsAndRunParameters()
         {
-            using (Tool tool = new Tool())
+            using (Tool tool = LoadedTool())
             {
-                typeof(Form).GetMethod("OnLoad", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(tool, new object[] { EventArgs.Empty });
-
                 ImageList images = (ImageList)typeof(Tool).GetField("imageList", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(tool);
                 DataTable table = (DataTable)((DataGridView)tool.Controls.Find("prerequisiteGrid", true)[0]).DataSource;
                 Assert.Equal("Access To File System", table.Rows[0]["Component"]);
@@ -49,6 +55,29 @@ namespace Analysis_Tool.Tests
                 Assert.Contains("ProductLink=http://product.example/;", listed);
                 Assert.Contains("HelpLink=http://help.example/;", listed);
                 Assert.Equal(Path.GetFileName(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile), parameters.Groups[0].Header);
+            }
+        }
+
+        [Fact]
+        public void ProductHomeClickOpensTheProductLinkRunParameter()
+        {
+            string path = Environment.GetEnvironmentVariable("PATH");
+            string stubs = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", "..", "..", "..", "stubs"));
+            File.Delete("opened.txt");
+            Environment.SetEnvironmentVariable("PATH", stubs + Path.PathSeparator + path);
+            try
+            {
+                using (Tool tool = LoadedTool())
+                {
+                    QuickLinksTests.Click((QuickLinks)tool.Controls.Find("quickLinks", true)[0], "firstLink");
+                }
+                for (int i = 0; i < 50 && !(File.Exists("opened.txt") && File.ReadAllText("opened.txt").Contains("\n")); i++)
+                    Thread.Sleep(100);
+                Assert.Equal("http://product.example/\n", File.ReadAllText("opened.txt"));
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("PATH", path);
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 
@@ -9,11 +10,15 @@ namespace PrinoVex.Gadgets
     public static class Util
     {
         /// <summary>
-        /// Opens the address in the user's browser.
+        /// Opens the address in the user's browser. Mono cannot shell-execute an address, so on
+        /// Unix the desktop's opener, xdg-open, is started with it.
         /// </summary>
         public static void LaunchWebsite(string url)
         {
-            Process.Start(url);
+            if (Environment.OSVersion.Platform == PlatformID.Unix)
+                Process.Start("xdg-open", url);
+            else
+                Process.Start(url);
         }
 
         public static void ShowAlert(string caption, string text)
