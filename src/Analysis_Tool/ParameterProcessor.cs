@@ -130,12 +130,13 @@ namespace Analysis_Tool
                     try
                     {
                         System.Xml.XmlDocument doc = new XmlDocument();
-                        XmlTextReader reader = new XmlTextReader(inName);
-                        // With no resolver, external DTDs and entities are not fetched while
-                        // loading.
-                        reader.XmlResolver = null;
-                        doc.Load(reader);
-                        reader.Close();
+                        using (XmlTextReader reader = new XmlTextReader(inName))
+                        {
+                            // With no resolver, external DTDs and entities are not fetched while
+                            // loading.
+                            reader.XmlResolver = null;
+                            doc.Load(reader);
+                        }
                         // Matches appSettings elements at any depth. Only the first match is read.
                         XmlNodeList Conf = doc.GetElementsByTagName("appSettings");
                         foreach (XmlNode subsections in Conf)

@@ -170,7 +170,7 @@ namespace Analysis_Tool
 
                     FileInfo fileInfo = new FileInfo(path);
 
-                    fileInfo.Create();
+                    fileInfo.Create().Close();
                     m_isAccessToFileSystem = true;
                 }
                 catch
@@ -281,13 +281,15 @@ namespace Analysis_Tool
             string keyLocation = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System"; 
             try 
             { 
-                RegistryKey RegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyLocation); 
-                // A missing key leaves RegKey null. The resulting exception is caught and reported
-                // as false.
-                if (RegKey.GetValue("EnableLUA") == null) 
-                    return false; 
-                else 
-                    return true; 
+                using (RegistryKey RegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyLocation))
+                {
+                    // A missing key leaves RegKey null. The resulting exception is caught and
+                    // reported as false.
+                    if (RegKey.GetValue("EnableLUA") == null) 
+                        return false; 
+                    else 
+                        return true; 
+                }
             } 
             catch (Exception) 
             { 
@@ -304,10 +306,12 @@ namespace Analysis_Tool
             string keyLocation = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System"; 
             try 
             { 
-                RegistryKey RegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyLocation); 
-                // A missing value converts to 0 and reads as off. A value outside the Int16 range
-                // throws and also reads as off.
-                RegValue = Convert.ToInt16(RegKey.GetValue("EnableLUA")); 
+                using (RegistryKey RegKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(keyLocation))
+                {
+                    // A missing value converts to 0 and reads as off. A value outside the Int16
+                    // range throws and also reads as off.
+                    RegValue = Convert.ToInt16(RegKey.GetValue("EnableLUA")); 
+                }
                 if (RegValue == 1) 
                     return true; 
                 else 

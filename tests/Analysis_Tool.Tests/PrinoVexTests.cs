@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.ComponentModel.Design.Serialization;
+using System.Drawing;
 using System.Reflection;
 using System.Windows.Forms;
 using PrinoVex.UIFramework;
@@ -33,7 +34,8 @@ namespace Analysis_Tool.Tests
             Assert.Equal(new string('a', 55) + Environment.NewLine + new string('b', 14), LabelText(links, "firstLink"));
             Assert.Equal(text, links.FirstLink);
             Assert.Equal("short", LabelText(links, "KnowledgeBaseText"));
-            Assert.Throws<ArgumentOutOfRangeException>(() => links.SecondLink = new string('c', 61));
+            links.SecondLink = new string('c', 61);
+            Assert.Equal(new string('c', 61), LabelText(links, "helpLink"));
         }
 
         [Fact]
@@ -76,7 +78,7 @@ namespace Analysis_Tool.Tests
         }
 
         [Fact]
-        public void AddAndAddRangePutItemsInTheirGroups()
+        public void AddAddRangeAndInsertPutItemsInTheirGroups()
         {
             XPListView listView = NewListView();
             int added = 0;
@@ -85,12 +87,14 @@ namespace Analysis_Tool.Tests
             XPListViewItem single = listView.Items.Add("one", 0, 1);
             XPListViewItem ranged = new XPListViewItem(new[] { "two", "value" }, 0, 0);
             listView.Items.AddRange(new[] { ranged, new XPListViewItem(new[] { "three" }, 0, 1) });
+            XPListViewItem inserted = listView.Items.Insert(0, new XPListViewItem("zero", 0, 1));
 
-            Assert.Equal(3, added);
-            Assert.Equal(3, ((ListView)listView).Items.Count);
+            Assert.Equal(4, added);
+            Assert.Equal(4, ((ListView)listView).Items.Count);
+            Assert.Equal("Second", inserted.Group.Header);
             Assert.Equal("Second", single.Group.Header);
             Assert.Equal("First", ranged.Group.Header);
-            Assert.Equal("Second", listView.Items[2].Group.Header);
+            Assert.Equal("Second", listView.Items[3].Group.Header);
         }
 
         [Fact]
@@ -139,6 +143,23 @@ namespace Analysis_Tool.Tests
             Assert.Equal(2, rebuiltItem.ImageIndex);
             Assert.Equal(1, rebuiltItem.GroupIndex);
             Assert.Equal("Settings", TypeDescriptor.GetConverter(group).ConvertTo(group, typeof(string)));
+        }
+    }
+
+    public class DashedPanelTests
+    {
+        [Fact]
+        public void BorderColorSetOnOnePanelLeavesTheOthersBlack()
+        {
+            TopDottedLinePanel line = new TopDottedLinePanel(), otherLine = new TopDottedLinePanel();
+            CustomDashedPanel dashed = new CustomDashedPanel(), otherDashed = new CustomDashedPanel();
+
+            line.BorderColor = Color.Red;
+            dashed.BorderColor = Color.Red;
+
+            Assert.Equal(Color.Red, line.BorderColor);
+            Assert.Equal(Color.Black, otherLine.BorderColor);
+            Assert.Equal(Color.Black, otherDashed.BorderColor);
         }
     }
 }

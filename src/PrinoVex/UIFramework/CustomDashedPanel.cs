@@ -7,11 +7,9 @@ namespace PrinoVex.UIFramework
     public class CustomDashedPanel :Panel
     {
         /// <summary>
-        /// Static, so the colour is shared by every panel of this type. A new panel starts with the
-        /// last colour set anywhere, while existing panels keep their own pen until BorderColor is
-        /// set on them.
+        /// Each panel has its own colour, black until BorderColor is set on it.
         /// </summary>
-        private static Color _borderColor = Color.Black;
+        private Color _borderColor = Color.Black;
         private Pen pen;
         private static readonly float penWidth = 1;
         private int _edge;
@@ -25,6 +23,7 @@ namespace PrinoVex.UIFramework
                  _borderColor = value;
                  // A new pen is built for the colour. DrawSingleBorder then applies the dash
                  // settings to it on the next paint.
+                 pen.Dispose();
                  pen = new Pen(_borderColor, penWidth);
                  Invalidate();
             }
@@ -53,6 +52,13 @@ namespace PrinoVex.UIFramework
                 Invalidate();
             }
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                pen.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void DrawSingleBorder(Graphics graphics)
         {
             // The dash settings are set on every paint, so a pen replaced by BorderColor is dashed

@@ -55,9 +55,9 @@ namespace PrinoVex.UIFramework
             {
                 // Text over 60 characters is wrapped once, at the first space at or after index
                 // 50. The space becomes a newline. With 70 characters and a space at 55, the first
-                // line is characters 0–54 and the second is 56–69. Such text must contain a space
-                // at index 50 or later. Otherwise IndexOf returns -1 and Substring throws.
-                if (value != null && value.Length > 60)
+                // line is characters 0–54 and the second is 56–69. Text with no space at index 50
+                // or later is shown unwrapped.
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     firstLink.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -80,7 +80,7 @@ namespace PrinoVex.UIFramework
             }
             set
             {
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     firstLinkText.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -102,7 +102,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 // SecondLink and SecondLinkText drive the help labels.
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     helpLink.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -123,7 +123,7 @@ namespace PrinoVex.UIFramework
             }
             set
             {
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     helpText.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -145,7 +145,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 // ThirdLink and ThirdLinkText drive the knowledge-base labels.
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     linkLabelKnowledgeBase.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -166,7 +166,7 @@ namespace PrinoVex.UIFramework
             }
             set
             {
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     KnowledgeBaseText.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -188,7 +188,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 // ForthLink and ForthLinkText drive the report-issue labels.
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     reportIssue.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -209,7 +209,7 @@ namespace PrinoVex.UIFramework
             }
             set
             {
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     reportIssueText.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -231,7 +231,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 // FifthLink and FifthLinkText drive the online-support labels.
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     onlineSupport.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -252,7 +252,7 @@ namespace PrinoVex.UIFramework
             }
             set
             {
-                if (value != null && value.Length > 60)
+                if (value != null && value.Length > 60 && value.IndexOf(' ', 50) >= 0)
                 {
                     int pos = value.IndexOf(' ', 50);
                     OnlineSupportText.Text = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos + 1), (value.Length - 1) - pos);
@@ -274,7 +274,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 // Wraps the same way as the link properties, but writes to the panel header.
-                if (value!= null &&value.Length > 60)
+                if (value!= null &&value.Length > 60 && value.IndexOf(' ',50) >= 0)
                 {
                     int pos = value.IndexOf(' ',50);
                     linkPanel.HeaderText = value.Substring(0, pos) + System.Environment.NewLine + value.Substring((pos+1),(value.Length-1) - pos);

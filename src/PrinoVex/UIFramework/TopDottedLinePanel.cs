@@ -10,10 +10,9 @@ namespace PrinoVex.UIFramework
     class TopDottedLinePanel : Panel
     {
         /// <summary>
-        /// Static, so all panels of this type share it. A new panel starts with the last colour set
-        /// on any of them.
+        /// Each panel has its own colour, black until BorderColor is set on it.
         /// </summary>
-        private static Color _borderColor = Color.Black;
+        private Color _borderColor = Color.Black;
         private Pen pen;
         private static readonly float penWidth = 1;
         private int _edge;
@@ -25,6 +24,7 @@ namespace PrinoVex.UIFramework
             set
             {
                 _borderColor = value;
+                pen.Dispose();
                 pen = new Pen(_borderColor, penWidth);
                 Invalidate();
             }
@@ -53,6 +53,13 @@ namespace PrinoVex.UIFramework
                 Invalidate();
             }
         }
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                pen.Dispose();
+            base.Dispose(disposing);
+        }
+
         private void DrawSingleBorder(Graphics graphics)
         {
             // The dash settings are set on every paint, so the pen that BorderColor creates is

@@ -75,7 +75,13 @@ namespace PrinoVex.UIFramework
 
         public new XPListViewItem Insert(int index, XPListViewItem item)
         {
-            return (XPListViewItem)base.Insert(index, item);
+            XPListViewItem insertedItem = (XPListViewItem)base.Insert(index, item);
+            ListViewAPI.AddItemToGroup((XPListView)insertedItem.ListView, insertedItem.Index, insertedItem.GroupIndex);
+            if (this.ItemAdded != null)
+            {
+                this.ItemAdded(this, new ListViewItemEventArgs(insertedItem));
+            }
+            return insertedItem;
         }
 
         public new XPListViewItem this[int displayIndex]
