@@ -19,7 +19,7 @@ namespace PrinoVex.UIFramework
 
         }
 
-        public new XPListViewItem Add(XPListViewItem item)
+        public XPListViewItem Add(XPListViewItem item)
         {
             XPListViewItem addedItem;
             // base.Add attaches the item to the list view. ListView and Index are only valid after
@@ -36,19 +36,17 @@ namespace PrinoVex.UIFramework
         /// <summary>
         /// The new item keeps the default group index of 0.
         /// </summary>
-        public XPListViewItem Add(string text)
+        public new XPListViewItem Add(string text)
         {
-            XPListViewItem returnItem = new XPListViewItem(text);
-            return this.Add(returnItem);
+            return this.Add(new XPListViewItem(text));
         }
 
         public XPListViewItem Add(string text, int imageIndex, int groupindex)
         {
-            XPListViewItem returnItem = new XPListViewItem(text, imageIndex, groupindex);
-            return this.Add(returnItem);
+            return this.Add(new XPListViewItem(text, imageIndex, groupindex));
         }
 
-        public new void AddRange(XPListViewItem[] values)
+        public void AddRange(XPListViewItem[] values)
         {
             // All items are attached first. Then each is grouped and announced in array order, so
             // every handler sees the whole range already in the list.
@@ -73,7 +71,7 @@ namespace PrinoVex.UIFramework
             return base.IndexOf(item);
         }
 
-        public new XPListViewItem Insert(int index, XPListViewItem item)
+        public XPListViewItem Insert(int index, XPListViewItem item)
         {
             XPListViewItem insertedItem = (XPListViewItem)base.Insert(index, item);
             ListViewAPI.AddItemToGroup((XPListView)insertedItem.ListView, insertedItem.Index, insertedItem.GroupIndex);
@@ -95,7 +93,7 @@ namespace PrinoVex.UIFramework
                 base[displayIndex] = value;
             }
         }
-        public new void Remove(XPListViewItem item)
+        public void Remove(XPListViewItem item)
         {
             // Raised before base.Remove, so handlers still see the item in the list with its
             // current index.
@@ -106,7 +104,7 @@ namespace PrinoVex.UIFramework
             base.Remove(item);
         }
 
-        public new void CopyTo(XPListViewItem[] array, int index)
+        public void CopyTo(XPListViewItem[] array, int index)
         {
             base.CopyTo(array, index);
         }
