@@ -39,8 +39,7 @@ namespace Analysis_Tool
                 }
                 // Ends the process outright once the form closes or the alert is dismissed, so no
                 // remaining foreground thread can keep it alive.
-                Process proc = Process.GetCurrentProcess();
-                proc.Kill();
+                Process.GetCurrentProcess().Kill();
             }
             catch (Exception excep)
             {

@@ -33,7 +33,6 @@ namespace PrinoVex.UIFramework
         {
             pen = new Pen(_borderColor, penWidth);
             _edge = 50;
-            _borderColor = BorderColor;
         }
         
         protected override void OnPaint(PaintEventArgs e)
@@ -67,7 +66,7 @@ namespace PrinoVex.UIFramework
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             // The lines stay inside the client area. On a 100×40 panel they run from x 0 to 99 at
             // y 1 and y 39.
-            graphics.DrawLine(pen, 0f, 1f, (float)Width-1,1);
+            graphics.DrawLine(pen, 0f, 1f, Width-1,1);
             graphics.DrawLine(pen, 0f, Height - 1, Width - 1, Height - 1);
         }
 

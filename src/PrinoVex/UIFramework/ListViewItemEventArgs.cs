@@ -11,7 +11,6 @@ namespace PrinoVex.UIFramework
 
         public ListViewItemEventArgs(XPListViewItem item)
         {
-            mItem = new XPListViewItem();
             mItem = item;
         }
         public XPListViewItem Item

@@ -34,7 +34,6 @@ namespace PrinoVex.UIFramework
         {
             pen = new Pen(_borderColor, penWidth);
             _edge = 50;
-            _borderColor = BorderColor;
         }
 
         protected override void OnPaint(PaintEventArgs e)
@@ -67,7 +66,7 @@ namespace PrinoVex.UIFramework
             pen.DashOffset = 3;
             pen.DashStyle = System.Drawing.Drawing2D.DashStyle.Dash;
             // Drawn at y 0 from x 0 to Width. On a 100-wide panel the line ends at x 100.
-            graphics.DrawLine(pen, 0f, 0f, (float)Width, 0f);
+            graphics.DrawLine(pen, 0f, 0f, Width, 0f);
         }
 
     }
