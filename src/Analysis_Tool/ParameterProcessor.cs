@@ -16,7 +16,7 @@ namespace Analysis_Tool
     /// </summary>
     class ParameterProcessor
     {
-        EventLog EventLog1;
+        EventLog eventLog;
 
         public Hashtable RunParameters;
 
@@ -73,15 +73,15 @@ namespace Analysis_Tool
 
         void WriteEventEntryError(string s)
         {
-            EventLog1.WriteEntry(s, EventLogEntryType.Error);
+            eventLog.WriteEntry(s, EventLogEntryType.Error);
 
         }
         public ParameterProcessor(string ConfigurationFilename)
         {
-            EventLog1 = new EventLog();
+            eventLog = new EventLog();
             RunParameters = new Hashtable();
             _FirstMajorError = new StringBuilder();
-            EventLog1.Source = "ConfigurationFileReader";
+            eventLog.Source = "ConfigurationFileReader";
 
             RunParameters.Clear();
             // Leaves the message buffer empty, so the first real error is still recorded.
@@ -144,11 +144,11 @@ namespace Analysis_Tool
                             
                             if (subsections.LocalName == "appSettings")
                             {
-                                DictionarySectionHandler a = new DictionarySectionHandler();
+                                DictionarySectionHandler handler = new DictionarySectionHandler();
 
                                 // Reads the section's add elements as key/value pairs. No parent
                                 // or context is passed in.
-                                collect = (IDictionary)a.Create(null, null, subsections);
+                                collect = (IDictionary)handler.Create(null, null, subsections);
 
                                 break;
                             }

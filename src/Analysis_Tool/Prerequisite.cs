@@ -48,8 +48,8 @@ namespace Analysis_Tool
 
                 // The HKLM Software\Novell key is read only when this ProgID is not registered.
                 // The flag changes only inside that branch.
-                Type registryKey = Type.GetTypeFromProgID("Novell.Application", false);
-                if (registryKey == null)
+                Type novellType = Type.GetTypeFromProgID("Novell.Application", false);
+                if (novellType == null)
                 {
 
                     RegistryKey myKey = null;
@@ -85,8 +85,8 @@ namespace Analysis_Tool
                 // The version-independent ProgID is tried first. Only when it is absent is the
                 // highest numeric subkey under HKCU Software\Microsoft\Office used to build a
                 // versioned one.
-                Type regKey = Type.GetTypeFromProgID("Outlook.Application", false);
-                if (regKey == null)
+                Type outlookType = Type.GetTypeFromProgID("Outlook.Application", false);
+                if (outlookType == null)
                 {
                     RegistryKey myKeyNew = null;
                     try
@@ -125,7 +125,7 @@ namespace Analysis_Tool
                                 // turned back into a dot. For example, 14.0 gives
                                 // "Outlook.Application.14", and 12.5 in a comma culture becomes
                                 // "12,5" and then "Outlook.Application.12.5".
-                                regKey = Type.GetTypeFromProgID("Outlook.Application." + MaxVersion.ToString().Replace(",", "."), false);
+                                outlookType = Type.GetTypeFromProgID("Outlook.Application." + MaxVersion.ToString().Replace(",", "."), false);
                             }
                         }
                     }
@@ -139,7 +139,7 @@ namespace Analysis_Tool
                 }
                 // Outlook counts as installed only if some ProgID resolves. Any exception along
                 // the way yields false.
-                if (regKey != null)
+                if (outlookType != null)
                 {
                     return true;
                 }

@@ -71,7 +71,7 @@ namespace PrinoVex.UIFramework
             this.linkLabelKnowledgeBase.AutoSize = true;
             this.linkLabelKnowledgeBase.Location = new System.Drawing.Point(16, 156);
             this.linkLabelKnowledgeBase.Name = "linkLabelKnowledgeBase";
-            this.linkLabelKnowledgeBase.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabel1_LinkClicked);
+            this.linkLabelKnowledgeBase.LinkClicked += new System.Windows.Forms.LinkLabelLinkClickedEventHandler(this.linkLabelKnowledgeBase_LinkClicked);
             // 
             // KnowledgeBaseText
             // 

@@ -352,7 +352,7 @@ namespace PrinoVex.UIFramework
 
         private void reportIssue_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
-            // Opens the same page as linkLabel1_LinkClicked.
+            // Opens the same page as linkLabelKnowledgeBase_LinkClicked.
             PrinoVex.Gadgets.Util.LaunchWebsite("http://kb.example/");
         }
 
@@ -362,7 +362,7 @@ namespace PrinoVex.UIFramework
             PrinoVex.Gadgets.Util.LaunchWebsite("http://messenger.providesupport.com/messenger/sampleaccount.html");
         }
 
-        private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        private void linkLabelKnowledgeBase_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             PrinoVex.Gadgets.Util.LaunchWebsite("http://kb.example/");
         }
